@@ -61,8 +61,9 @@ public class UImanager : MonoBehaviour {
     }
     public void Restart()
     {
-        // The muted volume outlives the reload, so it is restored first.
+        // The muted volume and frozen time outlive the reload, so they are restored first.
         AudioListener.volume = 1f;
+        Time.timeScale = 1;
         SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
 
 

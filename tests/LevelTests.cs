@@ -1,0 +1,48 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+public class LevelTests {
+	public LevelTests() => Level.Load();
+
+	[Fact]
+	public void OnlyThePlayerSwitchesCameras() {
+		Level.Run("enter:Enemy");
+		Assert.True(Level.cam1.activeSelf);
+		Level.Run("enter:Player");
+		Assert.Equal((false, true, true, 0.7f), (Level.cam1.activeSelf, Level.cam2.activeSelf, SlowMotion.Rot, Time.timeScale));
+		Assert.Equal("Player", Level.cam2.GetComponent<SmoothFollow>().target.gameObject.tag);
+	}
+
+	[Fact]
+	public void MotionOnMakesTheMainCameraFollow() {
+		Level.Run("MotionOn");
+		Assert.Equal((true, false), (Level.cam1.GetComponent<SmoothFollow>().enabled, Level.cam1.GetComponent<RCC_CameraOrbit>().enabled));
+	}
+
+	[Fact]
+	public void PanelsShowAloneAndFreezeUntilResume() {
+		var ui = UImanager.instance_;
+		var all = new[] { ui.failpenal, ui.completepenal, ui.pausepenal, ui.gameplaycanvas };
+		foreach (var (method, shown) in new[] { "fail", "complete", "pause", "Resume" }.Zip(all)) {
+			Level.Run(method);
+			Assert.Equal(new[] { shown }, all.Where(p => p.activeSelf));
+			Assert.Equal(method == "Resume" ? 2 : 0, Time.timeScale + AudioListener.volume);
+		}
+	}
+
+	[Fact]
+	public void RestartRebuildsTheLevelRunning() {
+		Level.Run("enter:Player");
+		Level.Run("fail");
+		Level.Run("Restart");
+		Assert.Equal((1, 2f, false), (SceneManager.GetActiveScene().buildIndex, Time.timeScale + AudioListener.volume, SlowMotion.Rot));
+	}
+
+	[Fact]
+	public void MainMenuLoadsTheMenu() {
+		Level.Run("MainMenu");
+		Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
+	}
+}
