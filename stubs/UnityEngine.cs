@@ -24,7 +24,6 @@ namespace UnityEngine {
 			components.Add(component);
 			return component;
 		}
-		// As the engine calls Start: private methods too.
 		public void SendMessage(string methodName) {
 			foreach (var component in components)
 				component.GetType().GetMethod(methodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(component, null);

@@ -28,7 +28,8 @@ public class LevelTests {
 		foreach (var (method, shown) in new[] { "fail", "complete", "pause", "Resume" }.Zip(all)) {
 			Level.Run(method);
 			Assert.Equal(new[] { shown }, all.Where(p => p.activeSelf));
-			Assert.Equal(method == "Resume" ? 2 : 0, Time.timeScale + AudioListener.volume);
+			var running = method == "Resume" ? 1f : 0f;
+			Assert.Equal((running, running), (Time.timeScale, AudioListener.volume));
 		}
 	}
 
@@ -37,7 +38,7 @@ public class LevelTests {
 		Level.Run("enter:Player");
 		Level.Run("fail");
 		Level.Run("Restart");
-		Assert.Equal((1, 2f, false), (SceneManager.GetActiveScene().buildIndex, Time.timeScale + AudioListener.volume, SlowMotion.Rot));
+		Assert.Equal((1, 1f, 1f, false), (SceneManager.GetActiveScene().buildIndex, Time.timeScale, AudioListener.volume, SlowMotion.Rot));
 	}
 
 	[Fact]
