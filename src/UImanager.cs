@@ -81,6 +81,8 @@ public class UImanager : MonoBehaviour {
     }
     public void MainMenu()
     {
+        AudioListener.volume = 1f;
+        Time.timeScale = 1;
         SceneManager.LoadScene("MainMenu");
     }
     public void vehiclereser()

@@ -1,6 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 public class LevelTests {
@@ -33,17 +32,14 @@ public class LevelTests {
 		}
 	}
 
-	[Fact]
-	public void RestartRebuildsTheLevelRunning() {
+	[Theory]
+	[InlineData("Restart", "scene Level1, time 1, volume 1, camera 1")]
+	[InlineData("MainMenu", "scene MainMenu, time 1, volume 1")]
+	public void RestartAndMainMenuUnfreeze(string method, string state) {
 		Level.Run("enter:Player");
 		Level.Run("fail");
-		Level.Run("Restart");
-		Assert.Equal((1, 1f, 1f, false), (SceneManager.GetActiveScene().buildIndex, Time.timeScale, AudioListener.volume, SlowMotion.Rot));
-	}
-
-	[Fact]
-	public void MainMenuLoadsTheMenu() {
-		Level.Run("MainMenu");
-		Assert.Equal("MainMenu", SceneManager.GetActiveScene().name);
+		Level.Run(method);
+		Assert.StartsWith(state, Level.State());
+		Assert.Equal(method == "MainMenu", SlowMotion.Rot);
 	}
 }
