@@ -33,7 +33,7 @@ public class SlowMotion : MonoBehaviour {
         {
             // Target is set before the follow camera is switched on, so it tracks the player from
             // its first frame.
-            cam2.gameObject.GetComponent<SmoothFollow>().target = col.gameObject.transform;
+            cam2.GetComponent<SmoothFollow>().target = col.gameObject.transform;
 
             cam2.SetActive(true);
             cam1.SetActive(false);

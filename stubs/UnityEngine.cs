@@ -15,7 +15,6 @@ namespace UnityEngine {
 		public Transform transform;
 		public bool activeSelf = true;
 		public GameObject() => transform = AddComponent<Transform>();
-		public GameObject gameObject => this;
 		public void SetActive(bool value) => activeSelf = value;
 		public bool CompareTag(string tag) => this.tag == tag;
 		public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
